@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public enum Boss_State
+{
+	Up,Down,Left,Right,Wait,Hit,Jump,Dead
+};

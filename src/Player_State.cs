@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public enum Player_State
+{
+	Left,Right,Hit,Jump,Wait	
+};

@@ -1,0 +1,41 @@
+using UnityEngine;
+using System.Collections;
+
+public class Wall : MonoBehaviour {
+	public bool Up1 ;//올라가는 벽
+	public float Start_Dis ;//시작시간
+	public bool UU=false;//스피드 변경
+	public float Speed;//움직이는 스피드
+	public float Speed_;//움직이는 스피드 변경(원본)
+	public float Dis;
+	public Transform Pos ;//목표위치
+	public Transform Pos2 ;//이전 위치
+
+	void OnEnable(){
+		if(Up1==true){
+			StopCoroutine("Up");//코루틴 정지
+			StartCoroutine("Up");//코루틴 시작
+		}
+	}
+
+	
+	void Update () {
+		if(Up1==true){
+			if(UU==true){//명령 대기//실제 명령 실행명령
+				transform.localPosition  =Vector3.MoveTowards(transform.localPosition,Pos.transform.localPosition,Time.deltaTime*11f);//시작~위치~시간
+			}
+			if(UU==false){//명령 대기//실제 명령 실행명령
+				transform.localPosition  =Vector3.MoveTowards(transform.localPosition,Pos2.transform.localPosition,Time.deltaTime*0.2f);
+			}
+		}
+	}
+
+	public IEnumerator Up(){//초기화
+		UU=true;
+		Speed=Speed_;
+		yield return new WaitForSeconds(Dis);
+		UU=false;
+		Speed=Speed_;
+		yield return new WaitForSeconds(Dis);
+	}
+}
