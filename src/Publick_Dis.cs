@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Publick_Dis : MonoBehaviour {
+
+}
