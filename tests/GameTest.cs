@@ -1,20 +1,21 @@
-// Helpers for the tests: a fresh engine stand-in per test, and scenes built from the game's own classes.
+// Helpers for the tests: a fresh engine stand-in per test, and scenes built from the game's own classes with the
+// start's own helpers (example/Scenes.cs).
 using System;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class GameTest : IDisposable
+public abstract class GameTest
 {
 	protected GameTest()
 	{
 		Host.Reset();
 		Host.Echo = false;
 		Host.Register("lo", () => { });
+		Host.Register("Intro", Scenes.Intro);
+		Host.Register("Basic", Scenes.Basic);
 	}
-
-	public virtual void Dispose() { }
 
 	// Builds a scene under the name Test and loads it now.
 	protected static void Scene(Action build)
@@ -23,40 +24,15 @@ public abstract class GameTest : IDisposable
 		Host.LoadScene("Test");
 	}
 
-	protected static GameObject Obj(string name, float x = 0f, float y = 0f, string tag = null, GameObject parent = null)
+	protected static void Load(string scene)
 	{
-		GameObject g = new GameObject(name);
-		if (tag != null) g.tag = tag;
-		if (parent != null) g.transform.parent = parent.transform;
-		g.transform.position = new Vector3(x, y, 0f);
-		return g;
+		Host.LoadScene(scene);
+		Host.Step();
 	}
 
-	protected static GameObject Off(string name, GameObject parent = null)
+	protected static T The<T>(string name)
 	{
-		GameObject g = Obj(name, 0f, 0f, null, parent);
-		g.SetActive(false);
-		return g;
-	}
-
-	protected static BoxCollider Box(GameObject g, bool trigger = false, float w = 1f, float h = 1f)
-	{
-		BoxCollider b = g.AddComponent<BoxCollider>();
-		b.isTrigger = trigger;
-		b.size = new Vector3(w, h, 1f);
-		return b;
-	}
-
-	protected static Camera MainCamera(string name = "Main Camera")
-	{
-		GameObject g = Obj(name, 0f, 0f, "MainCamera");
-		g.transform.position = new Vector3(0f, 0f, -10f);
-		return g.AddComponent<Camera>();
-	}
-
-	protected static TextMesh Text(string name, GameObject parent = null)
-	{
-		return Obj(name, 0f, 0f, null, parent).AddComponent<TextMesh>();
+		return GameObject.Find(name).GetComponent<T>();
 	}
 
 	protected static void Frames(int n)
