@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public abstract class GameTest
+public abstract class GameTest : IDisposable
 {
 	protected GameTest()
 	{
@@ -15,6 +15,12 @@ public abstract class GameTest
 		Host.Register("lo", () => { });
 		Host.Register("Intro", Scenes.Intro);
 		Host.Register("Basic", Scenes.Basic);
+	}
+
+	// No script may throw in a test.
+	public void Dispose()
+	{
+		Assert.Empty(Host.Errors);
 	}
 
 	// Builds a scene under the name Test and loads it now.
