@@ -275,4 +275,51 @@ public class CombatTests : GameTest
 		Assert.True(high.Life.activeSelf);
 		Assert.Equal(60f, lm.Level_point);
 	}
+
+	[Fact]
+	public void Enemy_helpers_land_face_attack_copy_push_and_sleep()
+	{
+		Damage_Ctrl enemy = null;
+		E_Att_BG att = null;
+		E_Copy copy = null;
+		a1 push = null;
+		Tent_Dis tent = null;
+		Stage(() =>
+		{
+			enemy = Enemy(-8f, 0f, GameObject.Find("Player"), lm);
+			GameObject foot = Obj("E_Foot", 8f, -0.5f);
+			Box(foot, true);
+			E_Ani_Ctrl land = foot.AddComponent<E_Ani_Ctrl>();
+			land.Ani = enemy.Ani;
+			land.PC = enemy.EP;
+			enemy.EP.Jump_Ing = true;
+			GameObject zone = Obj("Att_Zone", -0.5f, 0f);
+			Box(zone, true);
+			att = zone.AddComponent<E_Att_BG>();
+			att.Ani = zone.AddComponent<Animator>();
+			att.Enemy7 = Obj("Enemy7", 0f, 0f);
+			copy = Obj("Copy_Zone", 0f, 0f).AddComponent<E_Copy>();
+			Box(copy.gameObject, true);
+			copy.En = Obj("En", 0f, 30f);
+			copy.pos = Obj("Copy_Pos", 4f, 30f).transform;
+			push = Obj("Edge", 10f, -0.5f).AddComponent<a1>();
+			Box(push.gameObject, true);
+			push.L = true;
+			push.E_PC = Obj("E_PC", 10f, 30f);
+			tent = Obj("Tent_Dis", 40f, 0f).AddComponent<Tent_Dis>();
+			tent.Player = GameObject.Find("Player");
+			tent.en = Obj("Sleeper", 40f, 30f);
+		});
+		Host.Step();
+		Assert.True(enemy.Ani.GetBool("Ground"));
+		Assert.False(enemy.EP.Jump_Ing);
+		Assert.True(att.Ani.GetBool("Att"));
+		Assert.Equal(180f, att.Enemy7.transform.eulerAngles.y, 1);
+		Assert.Equal(4f, copy.En.transform.position.x);
+		Host.Run(0.5f);
+		Assert.Equal(13f, push.E_PC.transform.position.x, 0);
+		Assert.True(tent.en.activeSelf);
+		Host.Run(0.6f);
+		Assert.False(tent.en.activeSelf);
+	}
 }

@@ -101,4 +101,67 @@ public static class Rigs
 		sword.WP.Bullet2 = Hidden("Stone");
 		return sword;
 	}
+
+	static GameObject[] Many(string name, int n)
+	{
+		GameObject[] list = new GameObject[n];
+		for (int i = 0; i < n; i++) list[i] = Hidden(name + i);
+		return list;
+	}
+
+	// The companion list (on Sum_TentIn_List) and the active companion (on Sum), both found by name.
+	public static Sum_TentIn_List Companions()
+	{
+		Sum_TentIn_List list = Fill(Obj("Sum_TentIn_List", 0f, 0f).AddComponent<Sum_TentIn_List>());
+		list.Sum_AC = Fill(Obj("Sum", 0f, 0f).AddComponent<Sum_Active>());
+		return list;
+	}
+
+	// A boss in its arena: Boss_aaaaa calls it when the player comes near, Boss1_Ctrl1 runs pattern 3 and shoots
+	// with Shot4, Boss_Dmg_ctrl takes the hits.
+	public static Boss_Dmg_ctrl Boss(float x, GameObject player, Music music, Sum_TentIn_List list)
+	{
+		GameObject area = Obj("Boss_Area", x, 0f);
+		Boss_aaaaa em = area.AddComponent<Boss_aaaaa>();
+		em.Player = player;
+		em.Active_pos = em.Repos = area.transform;
+		em.Sum_TentIn_List = list;
+		em.Live = true;
+		em.Dis = 5f;
+		GameObject en = Obj("Boss", x, 0f, null, "Boss_Enemy");
+		Box(en, true, 2f, 2f);
+		en.AddComponent<AudioSource>();
+		en.AddComponent<SpriteRenderer>();
+		Boss1_Ctrl1 ctrl = en.AddComponent<Boss1_Ctrl1>();
+		ctrl.EM = em;
+		ctrl.Enemy = en;
+		ctrl.Run = en.transform;
+		ctrl.ES = Boss_State.Wait;
+		ctrl.Boss3 = true;
+		ctrl.Ani = en.AddComponent<Animator>();
+		GameObject gun = Obj("Boss_Weapone", 0f, 0f, en);
+		ctrl.WP = gun.AddComponent<E_Weapone>();
+		ctrl.WP.ShotPoint = gun.transform;
+		ctrl.WP.Bullet3 = Many("Boss_Bullet", 3);
+		en.SetActive(false);
+		em.en = en;
+		Fill(em, area);
+		Boss_Dmg_ctrl dmg = en.AddComponent<Boss_Dmg_ctrl>();
+		dmg.Boss_EM = em;
+		dmg.Music_Play = music;
+		dmg.Boss1_Enemy = ctrl;
+		dmg.Enemy = en;
+		dmg.Enemy2 = em.en2;
+		dmg.Ani = ctrl.Ani;
+		dmg.Hit = Hidden("Boss_Hit");
+		dmg.Dead1 = Many("Boss_Dead", 3);
+		dmg.Coin = Many("Boss_Coin", 4);
+		dmg.Lifebar = em.Life_var.AddComponent<UISlider>();
+		dmg.EXP = 100f;
+		dmg.C_EXP = 50;
+		dmg.Cn = Coin(0f, -50f, GameObject.Find("Level_Manager").GetComponent<Level_Manager>());
+		dmg.Cn.gameObject.SetActive(false);
+		em.EPC = dmg;
+		return dmg;
+	}
 }
