@@ -182,4 +182,223 @@ public class WorldTests : GameTest
 		World(() => list = Companions());
 		Assert.Equal(Sum_Stat.Sum0_, list.Sum_AC.SS);
 	}
+
+	static Key_Door Door(string save, float x)
+	{
+		GameObject gate = Obj("Door", x, 0f);
+		Box(gate, true);
+		gate.AddComponent<AudioSource>();
+		Key_Door door = gate.AddComponent<Key_Door>();
+		door.IMG = Obj("Door_IMG", x, 0f);
+		door.Rock_Door = Obj("Rock_Door", x, 0f);
+		door.A = save;
+		door.pos = Obj("Door_Pos", x, 5f).transform;
+		door.Hit = Host.Prefab(Obj("Door_Hit", 0f, 0f));
+		return door;
+	}
+
+	Key_Manager keys;
+	Key key;
+	Key_Door door;
+
+	void Keys()
+	{
+		World(() =>
+		{
+			keys = Fill(Obj("Key_Manager", 0f, 0f).AddComponent<Key_Manager>());
+			GameObject pickup = Obj("Key", 3f, 0f);
+			Box(pickup, true);
+			key = Fill(pickup.AddComponent<Key>(), pickup);
+			key.Story_Ma = Story();
+			key.Story_Bug = 2;
+			key.A = "Key1";
+			door = Door("Door1", 6f);
+			door.Door_Key = true;
+			Box(Obj("Key_Sensor", 0f, 0f, pc.gameObject, "Key"), true, 0.5f, 0.5f);
+		});
+	}
+
+	[Fact]
+	public void Job17_a_key_is_picked_up_and_opens_a_key_door_that_stays_open()
+	{
+		Keys();
+		pc.transform.position = new Vector3(3f, 0f, 0f);
+		Host.Step();
+		Assert.Equal(1f, keys.Key_number);
+		Assert.True(keys.Key_Img1.activeSelf && key.Key_Ment.activeSelf);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("Key1", 0f));
+		Assert.Equal(2, PlayerPrefs.GetInt("Story_Number", 0));
+		Host.Run(4.1f);
+		Assert.False(key.Key_Ment.activeSelf);
+		pc.transform.position = new Vector3(6f, 0f, 0f);
+		Host.Step();
+		Assert.False(door.Rock_Door.activeSelf || keys.Key_Img1.activeSelf);
+		Assert.Equal(0f, PlayerPrefs.GetFloat("Key_number", 1f));
+		Host.Run(0.5f);
+		Assert.Equal(1f, door.IMG.transform.position.y, 1);
+
+		Keys();
+		Assert.False(key.gameObject.activeSelf || door.gameObject.activeSelf || door.IMG.activeSelf);
+	}
+
+	[Fact]
+	public void A_key_door_stays_shut_without_a_key_and_a_companion_door_opens_for_its_own_companion_only()
+	{
+		Key_Door gate = null;
+		World(() =>
+		{
+			keys = Fill(Obj("Key_Manager", 0f, 0f).AddComponent<Key_Manager>());
+			door = Door("Door1", 6f);
+			door.Door_Key = true;
+			gate = Door("Door2", -6f);
+			gate.Door_Sum2 = true;
+			Box(Obj("Key_Sensor", 0f, 0f, pc.gameObject, "Key"), true, 0.5f, 0.5f);
+			Box(Obj("Buddy", -6f, 10f, null, "Sum1"), true);
+		});
+		pc.transform.position = new Vector3(6f, 0f, 0f);
+		Host.Step();
+		Assert.True(door.Rock_Door.activeSelf);
+		Assert.Equal(0f, door.B);
+		GameObject buddy = GameObject.Find("Buddy");
+		buddy.transform.position = new Vector3(-6f, 0f, 0f);
+		Host.Step();
+		Assert.False(gate.Move_ON);
+		buddy.transform.position = new Vector3(-6f, 10f, 0f);
+		Host.Step();
+		buddy.tag = "Sum2";
+		buddy.transform.position = new Vector3(-6f, 0f, 0f);
+		Host.Step();
+		Assert.True(gate.Move_ON);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("Door2", 0f));
+		Assert.NotNull(GameObject.Find("Door_Hit"));
+	}
+
+	[Fact]
+	public void Job18_the_story_arrow_goes_to_the_saved_step_and_objects_follow_the_step()
+	{
+		PlayerPrefs.SetInt("Story_Number", 7);
+		PlayerPrefs.SetString("Scene", "Stage2");
+		Story_Manager story = null;
+		story_hide hide = null;
+		jump_bug bug = null;
+		World(() =>
+		{
+			story = Story();
+			hide = Fill(Obj("story_hide", 0f, 0f).AddComponent<story_hide>());
+			hide.SM = story;
+			hide.SN = 5;
+			bug = Obj("jump_bug", 4f, 0f).AddComponent<jump_bug>();
+			Box(bug.gameObject, true);
+			bug.SM = story;
+			bug.story = 7;
+			bug.hide = Obj("Block", 0f, 9f);
+		});
+		Assert.Equal(new Vector3(-107.3f, 76.5f, -9f), story.Arrow_map.transform.position);
+		Assert.True(story.Arrow_map2.activeSelf && story.Near2_2.activeSelf);
+		Assert.True(hide.Hide.activeSelf);
+		Assert.False(hide.delete.activeSelf);
+		pc.transform.position = new Vector3(4f, 0f, 0f);
+		Host.Step();
+		Assert.False(bug.hide.activeSelf);
+	}
+
+	[Fact]
+	public void Story_Manager_rolls_steps_back_on_load()
+	{
+		int[,] cases = { { 4, 0, 3 }, { 11, 0, 10 }, { 16, 1, 15 }, { 16, 0, 14 }, { 15, 0, 14 }, { 17, 0, 17 } };
+		for (int i = 0; i < cases.GetLength(0); i++)
+		{
+			PlayerPrefs.SetInt("Story_Number", cases[i, 0]);
+			PlayerPrefs.SetFloat("Sum5_List", cases[i, 1]);
+			Story_Manager story = null;
+			World(() => story = Story());
+			Assert.Equal(cases[i, 2], story.Story_Number);
+			Assert.Equal(cases[i, 2], PlayerPrefs.GetInt("Story_Number", 0));
+		}
+	}
+
+	static km Km()
+	{
+		km k = Obj("km", 0f, 0f).AddComponent<km>();
+		k.Km_Text = Obj("Km_Text", 0f, 0f).AddComponent<TextMesh>();
+		k.Km_Ment_Text = Obj("Km_Ment_Text", 0f, 0f).AddComponent<TextMesh>();
+		return k;
+	}
+
+	[Fact]
+	public void Job19_map_pieces_raise_the_exploration_rate_and_markers_set_it()
+	{
+		PlayerPrefs.SetFloat("Km", 10f);
+		km k = null;
+		map_s piece = null;
+		Bug_KM marker = null;
+		World(() =>
+		{
+			k = Km();
+			piece = Obj("map_s", 3f, 0f).AddComponent<map_s>();
+			Box(piece.gameObject, true);
+			piece.A = "map1";
+			piece.KM = k;
+			marker = Obj("Bug_KM", -3f, 0f).AddComponent<Bug_KM>();
+			Box(marker.gameObject, true);
+			marker.KM = k;
+			marker.KM_BUGG1 = true;
+		});
+		Assert.Equal("10%", k.Km_Ment_Text.text);
+		pc.transform.position = new Vector3(3f, 0f, 0f);
+		Host.Step();
+		Assert.Equal(10.235f, k.Km, 3);
+		Assert.Equal(10.235f, PlayerPrefs.GetFloat("Km", 0f), 3);
+		Assert.False(piece.gameObject.activeSelf);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("map1", 0f));
+		pc.transform.position = new Vector3(-3f, 0f, 0f);
+		Host.Step();
+		Assert.Equal(99f, PlayerPrefs.GetFloat("Km", 0f));
+		Assert.Equal("99.0%", k.Km_Ment_Text.text);
+		Assert.False(marker.gameObject.activeSelf);
+
+		World(() =>
+		{
+			k = Km();
+			marker = Obj("Bug_KM", -3f, 0f).AddComponent<Bug_KM>();
+			marker.KM_BUGG1 = true;
+		});
+		Assert.False(marker.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void km_stops_rising_past_96()
+	{
+		PlayerPrefs.SetFloat("Km", 96.1f);
+		km k = null;
+		World(() => k = Km());
+		k.Km_Exe();
+		Assert.Equal(96.1f, k.Km, 3);
+		k.Km = 96f;
+		k.Km_Exe();
+		Assert.Equal(96.235f, k.Km, 3);
+	}
+
+	[Fact]
+	public void Job21_the_saved_armor_picks_the_animator_layer_and_its_price()
+	{
+		PlayerPrefs.SetInt("Armor", 1);
+		Armor_Manager am = null;
+		World(() =>
+		{
+			am = Obj("Armor_Manager", 0f, 0f).AddComponent<Armor_Manager>();
+			am.Player = GameObject.Find("Player");
+			GameObject zone = Obj("AM_Bug", 4f, 0f);
+			Box(zone, true);
+			zone.AddComponent<AM_Bug>().AM = am;
+		});
+		Assert.Equal(140f, am.Coin);
+		Assert.Equal(1f, pc.Ani.GetLayerWeight(1));
+		Assert.Equal(0f, pc.Ani.GetLayerWeight(0) + pc.Ani.GetLayerWeight(2));
+		am.Armor = 3;
+		pc.transform.position = new Vector3(4f, 0f, 0f);
+		Host.Step();
+		Assert.Equal(0f, am.Coin);
+		Assert.Equal(1f, pc.Ani.GetLayerWeight(3));
+	}
 }
