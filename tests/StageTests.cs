@@ -148,4 +148,98 @@ public class StageTests : GameTest
 		Assert.False(eye.GetComponent<MeshRenderer>().enabled);
 		Assert.Equal("Boss", music.audio.clip.name);
 	}
+
+	[Fact]
+	public void Job25_an_NPC_speaks_in_the_saved_language_near_the_player_and_answers_a_hit()
+	{
+		PlayerPrefs.SetInt("Lang_Number", 1);
+		Publick_NPC npc = null;
+		Stage(() =>
+		{
+			npc = Obj("NPC", 5f, 0f, null, "NPC").AddComponent<Publick_NPC>();
+			Box(npc.gameObject, true);
+			npc.NPC31 = true;
+			npc.Player = GameObject.Find("Player");
+			npc.NPC = npc.gameObject;
+			npc.Ani = npc.gameObject.AddComponent<Animator>();
+			npc.Speck = Obj("Speck", 5f, 2f);
+			npc.speck_in = Obj("speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+			npc.E_speck_in = Obj("E_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+			npc.J_speck_in = Obj("J_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+		});
+		Assert.True(npc.E_speck_in.gameObject.activeSelf);
+		Assert.False(npc.speck_in.gameObject.activeSelf || npc.J_speck_in.gameObject.activeSelf);
+		Assert.False(npc.Speck.activeSelf);
+		string line = npc.speck_in.text;
+		Assert.StartsWith("\nYou can see", npc.E_speck_in.text);
+		pc.transform.position = new Vector3(3f, 0f, 0f);
+		Host.Step();
+		Assert.True(npc.Speck.activeSelf);
+		sword.gameObject.SetActive(true);
+		Host.Step();
+		Assert.True(npc.Ani.GetBool("Npc_Hit"));
+		Assert.NotEqual(line, npc.speck_in.text);
+		Host.Run(3.1f);
+		Assert.Equal(line, npc.speck_in.text);
+	}
+
+	[Fact]
+	public void Job25_the_review_prompt_counts_the_click_saves_the_coins_opens_the_store_and_stays_hidden()
+	{
+		Rivew review = null;
+		Stage(() =>
+		{
+			review = Obj("Rivew", 3f, 2f).AddComponent<Rivew>();
+			Box(review.gameObject, true);
+			review.LM = lm;
+			review.NPC = Obj("Review_NPC", 3f, 0f);
+		});
+		lm.Coin_point = 70f;
+		Host.Click(review.gameObject);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("review", 0f));
+		Assert.Equal(70f, PlayerPrefs.GetFloat("Coin", 0f));
+		Assert.StartsWith("https://", Assert.Single(Host.OpenedUrls));
+		Assert.False(review.gameObject.activeSelf);
+
+		Stage(() =>
+		{
+			review = Obj("Rivew", 3f, 2f).AddComponent<Rivew>();
+			review.NPC = Obj("Review_NPC", 3f, 0f);
+		});
+		Assert.False(review.NPC.activeSelf);
+	}
+
+	[Fact]
+	public void Job26_display_set_up_shows_fps_sets_resolution_and_frame_rate_places_the_player_and_the_viewport()
+	{
+		UIViewport view = null;
+		Screen.SetResolution(800, 600, false);
+		Scene(() =>
+		{
+			Camera("Main Camera");
+			GameObject player = Obj("Player", 3f, 3f);
+			Obj("FPSDisplay", 0f, 0f).AddComponent<FPSDisplay>();
+			Obj("ggg", 0f, 0f).AddComponent<ggg>();
+			Obj("dontdestroy", 0f, 0f).AddComponent<dontdestroy>().Player = player;
+			view = Obj("UI_Camera", 0f, 0f).AddComponent<UIViewport>();
+			view.topLeft = Obj("Top_Left", -4.4444f, 2.5f).transform;
+			view.bottomRight = Obj("Bottom_Right", 4.4444f, -2.5f).transform;
+			view.fullSize = 2f;
+			Obj("Tiles", 0f, 0f).AddComponent<UITiledSprite>();
+		});
+		Host.Run(2f);
+		Assert.Equal(1280, Screen.width);
+		Assert.Equal(720, Screen.height);
+		Assert.Equal(60, Application.targetFrameRate);
+		Assert.Equal(0, QualitySettings.vSyncCount);
+		Assert.Equal(new Vector3(-50f, -15f, 0f), GameObject.Find("Player").transform.position);
+		Assert.Equal("16.7 ms (60 fps)", Assert.Single(Host.Labels));
+		Camera ui = view.GetComponent<Camera>();
+		Assert.Equal(0.25f, ui.rect.x, 3);
+		Assert.Equal(0.25f, ui.rect.y, 3);
+		Assert.Equal(0.5f, ui.rect.width, 3);
+		Assert.Equal(1f, ui.orthographicSize, 3);
+		UISlicedSprite tiles = The<UISlicedSprite>("Tiles");
+		Assert.Equal(UISlicedSprite.Type.Tiled, tiles.type);
+	}
 }

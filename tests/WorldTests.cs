@@ -401,4 +401,33 @@ public class WorldTests : GameTest
 		Assert.Equal(0f, am.Coin);
 		Assert.Equal(1f, pc.Ani.GetLayerWeight(3));
 	}
+
+	[Fact]
+	public void The_tent_NPC_hides_for_the_last_companion_and_the_list_button_shows_near_the_player()
+	{
+		Sum_Number talk = null;
+		Sum_TentIn_List2 entry = null;
+		World(() =>
+		{
+			talk = Obj("Sum_Number", 3f, 0f).AddComponent<Sum_Number>();
+			Box(talk.gameObject, true);
+			talk.SA = Companions().Sum_AC;
+			talk.Npc = Hidden("Npc");
+			entry = Obj("Sum_TentIn_List2", -3f, 0f).AddComponent<Sum_TentIn_List2>();
+			entry.Player = GameObject.Find("Player");
+			entry.Butten = Hidden("List_Butten");
+			entry.Dis = 1f;
+		});
+		Assert.False(entry.Butten.activeSelf);
+		pc.transform.position = new Vector3(3f, 0f, 0f);
+		Host.Step();
+		Assert.True(talk.Npc.activeSelf);
+		talk.SA.Sum_Number = 6f;
+		pc.transform.position = new Vector3(-3.5f, 0f, 0f);
+		Host.Step();
+		Assert.True(entry.Butten.activeSelf);
+		pc.transform.position = new Vector3(3f, 0f, 0f);
+		Host.Step();
+		Assert.False(talk.Npc.activeSelf || entry.Butten.activeSelf);
+	}
 }
