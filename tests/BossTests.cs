@@ -5,26 +5,17 @@ using static Scenes;
 
 public class BossTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-	Music music;
 	Sum_TentIn_List list;
 
 	Boss_Dmg_ctrl Arena(System.Action more = null)
 	{
 		Boss_Dmg_ctrl boss = null;
-		Scene(() =>
+		Stage(() =>
 		{
-			lm = Levels();
-			music = Music();
-			Ground(0f, -1f, 60f);
-			pc = Player(0f, 0f);
-			Follow(pc.gameObject);
 			list = Companions();
 			boss = Boss(10f, pc.gameObject, music, list);
 			if (more != null) more();
 		});
-		Host.Step();
 		return boss;
 	}
 

@@ -5,23 +5,6 @@ using static Scenes;
 
 public class CombatTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-	Player_Camera cam;
-
-	void Stage(System.Action more = null)
-	{
-		Scene(() =>
-		{
-			lm = Levels();
-			Music();
-			Ground(0f, -1f, 60f);
-			pc = Player(0f, 0f);
-			cam = Follow(pc.gameObject);
-			if (more != null) more();
-		});
-		Host.Step();
-	}
 
 	[Fact]
 	public void Job9_an_enemy_shot_in_the_stage_takes_its_damage_once()

@@ -8,6 +8,11 @@ using Xunit;
 
 public abstract class GameTest : IDisposable
 {
+	protected Player_Ctrl pc;
+	protected Level_Manager lm;
+	protected Music music;
+	protected Player_Camera cam;
+
 	protected GameTest()
 	{
 		Host.Reset();
@@ -28,6 +33,21 @@ public abstract class GameTest : IDisposable
 	{
 		Host.Register("Test", build);
 		Host.LoadScene("Test");
+	}
+
+	// A stage: levels, music, ground, the player and the camera that follows it, and more; then one frame.
+	protected void Stage(Action more = null)
+	{
+		Scene(() =>
+		{
+			lm = Scenes.Levels();
+			music = Scenes.Music();
+			Scenes.Ground(0f, -1f, 80f);
+			pc = Scenes.Player(0f, 0f);
+			cam = Scenes.Follow(pc.gameObject);
+			if (more != null) more();
+		});
+		Host.Step();
 	}
 
 	protected static void Load(string scene)

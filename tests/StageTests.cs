@@ -5,23 +5,15 @@ using static Scenes;
 
 public class StageTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-	Music music;
 	Sword sword;
 
-	void Stage(System.Action more)
+	void Armed(System.Action more)
 	{
-		Scene(() =>
+		Stage(() =>
 		{
-			lm = Levels();
-			music = Music();
-			Ground(0f, -1f, 80f);
-			pc = Player(0f, 0f);
-			sword = Sword(pc, lm, Follow(pc.gameObject));
+			sword = Sword(pc, lm, cam);
 			more();
 		});
-		Host.Step();
 	}
 
 	static T Chest<T>(string name, float x) where T : Component
@@ -38,7 +30,7 @@ public class StageTests : GameTest
 		Box chest = null;
 		Box2 saved = null;
 		box_move_ shaker = null;
-		Stage(() =>
+		Armed(() =>
 		{
 			chest = Chest<Box>("Box", 1f);
 			chest.Rock.SetActive(true);
@@ -64,7 +56,7 @@ public class StageTests : GameTest
 		Host.Step();
 		Assert.False(shaker.near || shaker.audio.isPlaying);
 
-		Stage(() =>
+		Armed(() =>
 		{
 			saved = Chest<Box2>("Box2", 1f);
 			saved.A = "Box2_key";
@@ -77,7 +69,7 @@ public class StageTests : GameTest
 	{
 		Box_Ending ending = null;
 		A_Ending_ speech = null;
-		Stage(() =>
+		Armed(() =>
 		{
 			ending = Fill(Obj("Box_Ending", 3f, 2f).AddComponent<Box_Ending>());
 			Box(ending.gameObject, true);
@@ -99,7 +91,7 @@ public class StageTests : GameTest
 		Host.Run(0.5f);
 		Assert.True(ending.FX.activeSelf && ending.white_screen.activeSelf);
 
-		Stage(() =>
+		Armed(() =>
 		{
 			speech = Fill(Obj("A_Ending_", 2f, 0f).AddComponent<A_Ending_>());
 			Box(speech.gameObject, true);
@@ -120,7 +112,7 @@ public class StageTests : GameTest
 	public void Job23_the_scroll_shows_only_after_the_fifth_click()
 	{
 		Ending_att eye = null;
-		Stage(() =>
+		Armed(() =>
 		{
 			eye = Fill(Obj("Ending_att", 3f, 2f).AddComponent<Ending_att>());
 			Box(eye.gameObject, true);
@@ -154,7 +146,7 @@ public class StageTests : GameTest
 	{
 		PlayerPrefs.SetInt("Lang_Number", 1);
 		Publick_NPC npc = null;
-		Stage(() =>
+		Armed(() =>
 		{
 			npc = Obj("NPC", 5f, 0f, null, "NPC").AddComponent<Publick_NPC>();
 			Box(npc.gameObject, true);
@@ -187,7 +179,7 @@ public class StageTests : GameTest
 	public void Job25_the_review_prompt_counts_the_click_saves_the_coins_opens_the_store_and_stays_hidden()
 	{
 		Rivew review = null;
-		Stage(() =>
+		Armed(() =>
 		{
 			review = Obj("Rivew", 3f, 2f).AddComponent<Rivew>();
 			Box(review.gameObject, true);
@@ -201,7 +193,7 @@ public class StageTests : GameTest
 		Assert.StartsWith("https://", Assert.Single(Host.OpenedUrls));
 		Assert.False(review.gameObject.activeSelf);
 
-		Stage(() =>
+		Armed(() =>
 		{
 			review = Obj("Rivew", 3f, 2f).AddComponent<Rivew>();
 			review.NPC = Obj("Review_NPC", 3f, 0f);

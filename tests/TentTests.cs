@@ -5,23 +5,14 @@ using static Scenes;
 
 public class TentTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-	Music music;
-	Player_Camera cam;
 	Tent tent;
 	Tent_In exit;
 
 	void Camp(bool ahlpa = false, bool hard = false)
 	{
-		Scene(() =>
+		Stage(() =>
 		{
-			lm = Levels();
-			music = Music();
-			Ground(0f, -1f, 60f);
 			Ground(0f, -54f, 60f);
-			pc = Player(0f, 0f);
-			cam = Follow(pc.gameObject);
 			tent = Fill(Obj("Tent", 3f, 0f).AddComponent<Tent>());
 			tent.Player = pc.gameObject;
 			tent.LV_M = lm;
@@ -43,7 +34,6 @@ public class TentTests : GameTest
 			exit.hard = hard;
 			exit.Skill_Tree.SetActive(true);
 		});
-		Host.Step();
 	}
 
 	[Fact]

@@ -5,21 +5,6 @@ using static Scenes;
 
 public class TrapTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-
-	void Stage(System.Action more)
-	{
-		Scene(() =>
-		{
-			lm = Levels();
-			Ground(0f, -1f, 80f);
-			pc = Player(0f, 0f);
-			Follow(pc.gameObject);
-			more();
-		});
-		Host.Step();
-	}
 
 	static A_Time Countdown(float x)
 	{

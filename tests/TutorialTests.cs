@@ -5,9 +5,6 @@ using static Scenes;
 
 public class TutorialTests : GameTest
 {
-	Player_Ctrl pc;
-	Player_Camera cam;
-	Music music;
 	Sword sword;
 	Box_Tuto box;
 	Tuto_Boss boss;
@@ -15,13 +12,8 @@ public class TutorialTests : GameTest
 
 	void Tutorial()
 	{
-		Scene(() =>
+		Stage(() =>
 		{
-			Level_Manager lm = Levels();
-			music = Music();
-			Ground(0f, -1f, 60f);
-			pc = Player(0f, 0f);
-			cam = Follow(pc.gameObject);
 			sword = Sword(pc, lm, cam);
 			GameObject chest = Obj("Box_Tuto", 1f, 0f);
 			Box(chest, true);
@@ -43,7 +35,6 @@ public class TutorialTests : GameTest
 			body.Ani = target.AddComponent<Animator>();
 			target.AddComponent<SpriteRenderer>();
 		});
-		Host.Step();
 	}
 
 	[Fact]

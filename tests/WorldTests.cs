@@ -5,22 +5,6 @@ using static Scenes;
 
 public class WorldTests : GameTest
 {
-	Player_Ctrl pc;
-	Level_Manager lm;
-
-	void World(System.Action more)
-	{
-		Scene(() =>
-		{
-			lm = Levels();
-			Music();
-			Ground(0f, -1f, 60f);
-			pc = Player(0f, 0f);
-			Follow(pc.gameObject);
-			more();
-		});
-		Host.Step();
-	}
 
 	static Story_Manager Story()
 	{
@@ -42,7 +26,7 @@ public class WorldTests : GameTest
 		PlayerPrefs.SetFloat("Level", 350f);
 		PlayerPrefs.SetFloat("Life_LV_Up1", 1f);
 		Skill_Tree tree = null;
-		World(() => tree = Skills(lm));
+		Stage(() => tree = Skills(lm));
 		Assert.Equal(4f, lm.LV);
 		Assert.Equal("Lv4", lm.LV_Text.text);
 		Assert.True(tree.Skill_1.activeSelf && tree.Skill_2.activeSelf);
@@ -66,7 +50,7 @@ public class WorldTests : GameTest
 	public void A_landed_coin_collects_itself()
 	{
 		Coin coin = null;
-		World(() => coin = Coin(6f, 3f, lm));
+		Stage(() => coin = Coin(6f, 3f, lm));
 		Host.Run(0.4f);
 		Assert.Equal(0f, lm.Coin_point);
 		Host.Run(0.4f);
@@ -79,7 +63,7 @@ public class WorldTests : GameTest
 	{
 		PlayerPrefs.SetFloat("Level", 2150f);
 		Skill_Tree tree = null;
-		World(() => tree = Skills(lm));
+		Stage(() => tree = Skills(lm));
 		Assert.True(tree.Skill_3.activeSelf);
 		Assert.False(tree.Skill_5.activeSelf);
 		tree.gameObject.SetActive(false);
@@ -87,7 +71,7 @@ public class WorldTests : GameTest
 		Assert.True(tree.Skill_5.activeSelf);
 
 		PlayerPrefs.SetFloat("Level", 2250f);
-		World(() => tree = Skills(lm));
+		Stage(() => tree = Skills(lm));
 		Assert.True(tree.Skill_5.activeSelf);
 	}
 
@@ -120,7 +104,7 @@ public class WorldTests : GameTest
 		Sum_TentIn_List list = null;
 		Sum_Manager sm = null;
 		Sum_Item item = null;
-		World(() =>
+		Stage(() =>
 		{
 			list = Companions();
 			sm = Manager(list);
@@ -160,7 +144,7 @@ public class WorldTests : GameTest
 		Sum_TentIn_List list = null;
 		Sum_Tent_List_Butten button = null;
 		PlayerPrefs.SetFloat("Sum_Number", 0f);
-		World(() =>
+		Stage(() =>
 		{
 			list = Companions();
 			GameObject entry = Obj("Sum0_Entry", 2f, 2f);
@@ -179,7 +163,7 @@ public class WorldTests : GameTest
 		Assert.True(list.Sum_AC.Sum0.activeSelf);
 		Assert.False(list.Sum0_IMG.activeSelf);
 
-		World(() => list = Companions());
+		Stage(() => list = Companions());
 		Assert.Equal(Sum_Stat.Sum0_, list.Sum_AC.SS);
 	}
 
@@ -203,7 +187,7 @@ public class WorldTests : GameTest
 
 	void Keys()
 	{
-		World(() =>
+		Stage(() =>
 		{
 			keys = Fill(Obj("Key_Manager", 0f, 0f).AddComponent<Key_Manager>());
 			GameObject pickup = Obj("Key", 3f, 0f);
@@ -245,7 +229,7 @@ public class WorldTests : GameTest
 	public void A_key_door_stays_shut_without_a_key_and_a_companion_door_opens_for_its_own_companion_only()
 	{
 		Key_Door gate = null;
-		World(() =>
+		Stage(() =>
 		{
 			keys = Fill(Obj("Key_Manager", 0f, 0f).AddComponent<Key_Manager>());
 			door = Door("Door1", 6f);
@@ -281,7 +265,7 @@ public class WorldTests : GameTest
 		Story_Manager story = null;
 		story_hide hide = null;
 		jump_bug bug = null;
-		World(() =>
+		Stage(() =>
 		{
 			story = Story();
 			hide = Fill(Obj("story_hide", 0f, 0f).AddComponent<story_hide>());
@@ -311,7 +295,7 @@ public class WorldTests : GameTest
 			PlayerPrefs.SetInt("Story_Number", cases[i, 0]);
 			PlayerPrefs.SetFloat("Sum5_List", cases[i, 1]);
 			Story_Manager story = null;
-			World(() => story = Story());
+			Stage(() => story = Story());
 			Assert.Equal(cases[i, 2], story.Story_Number);
 			Assert.Equal(cases[i, 2], PlayerPrefs.GetInt("Story_Number", 0));
 		}
@@ -332,7 +316,7 @@ public class WorldTests : GameTest
 		km k = null;
 		map_s piece = null;
 		Bug_KM marker = null;
-		World(() =>
+		Stage(() =>
 		{
 			k = Km();
 			piece = Obj("map_s", 3f, 0f).AddComponent<map_s>();
@@ -357,7 +341,7 @@ public class WorldTests : GameTest
 		Assert.Equal("99.0%", k.Km_Ment_Text.text);
 		Assert.False(marker.gameObject.activeSelf);
 
-		World(() =>
+		Stage(() =>
 		{
 			k = Km();
 			marker = Obj("Bug_KM", -3f, 0f).AddComponent<Bug_KM>();
@@ -371,7 +355,7 @@ public class WorldTests : GameTest
 	{
 		PlayerPrefs.SetFloat("Km", 96.1f);
 		km k = null;
-		World(() => k = Km());
+		Stage(() => k = Km());
 		k.Km_Exe();
 		Assert.Equal(96.1f, k.Km, 3);
 		k.Km = 96f;
@@ -384,7 +368,7 @@ public class WorldTests : GameTest
 	{
 		PlayerPrefs.SetInt("Armor", 1);
 		Armor_Manager am = null;
-		World(() =>
+		Stage(() =>
 		{
 			am = Obj("Armor_Manager", 0f, 0f).AddComponent<Armor_Manager>();
 			am.Player = GameObject.Find("Player");
@@ -407,7 +391,7 @@ public class WorldTests : GameTest
 	{
 		Sum_Number talk = null;
 		Sum_TentIn_List2 entry = null;
-		World(() =>
+		Stage(() =>
 		{
 			talk = Obj("Sum_Number", 3f, 0f).AddComponent<Sum_Number>();
 			Box(talk.gameObject, true);
