@@ -32,7 +32,8 @@ public class BossTests : GameTest
 	[Fact]
 	public void Job13_a_boss_wakes_near_the_player_fights_and_dies_for_EXP_coins_stage_music_and_its_item()
 	{
-		Boss_Dmg_ctrl boss = Arena();
+		Sword sword = null;
+		Boss_Dmg_ctrl boss = Arena(() => sword = Sword(pc, lm, cam));
 		Assert.Equal("Stage", music.audio.clip.name);
 		pc.transform.position = new Vector3(6f, 0f, 0f);
 		Host.Step();
@@ -41,10 +42,13 @@ public class BossTests : GameTest
 		Host.Run(0.6f);
 		Assert.True(boss.Boss1_Enemy.WP.Bullet3[0].activeSelf);
 		Assert.Equal(Boss_State.Left, boss.Boss1_Enemy.ES);
-		Hit(boss.Enemy, 60f);
+		sword.transform.position = boss.Enemy.transform.position;
+		sword.gameObject.SetActive(true);
 		Host.Step();
-		Assert.Equal(0.4f, boss.Lifebar.sliderValue, 3);
-		Hit(boss.Enemy, 60f);
+		Assert.Equal(89f, boss.Hp);
+		Assert.Equal(0.89f, boss.Lifebar.sliderValue, 3);
+		Assert.True(boss.Hit.activeSelf);
+		Hit(boss.Enemy, 100f);
 		Host.Step();
 		Assert.Equal(Boss_State.Dead, boss.Boss1_Enemy.ES);
 		Assert.Equal(100f, lm.Level_point);

@@ -145,7 +145,7 @@ public class CombatTests : GameTest
 	public void Shot_variants_switch_off_unless_E_destroy_push_return_and_pulse()
 	{
 		Damage_Ctrl enemy = null;
-		Shot through = null, push = null, boomerang = null, poison = null, stone = null;
+		Shot through = null, push = null, boomerang = null, poison = null;
 		Stage(() =>
 		{
 			enemy = Enemy(3f, 0f, GameObject.Find("Player"), lm);
@@ -304,5 +304,38 @@ public class CombatTests : GameTest
 		Assert.True(tent.en.activeSelf);
 		Host.Run(0.6f);
 		Assert.False(tent.en.activeSelf);
+	}
+
+	[Fact]
+	public void Enemy_magic_homes_on_the_player_and_an_enemy_gun_fires_its_loaded_bullet()
+	{
+		E_Weapone gun = null;
+		Stage(() =>
+		{
+			GameObject magic = Obj("Magic", 0f, 3f, Obj("Caster", 4f, 3f));
+			Box(magic, true, 0.3f, 0.3f);
+			E_U_Shot homing = magic.AddComponent<E_U_Shot>();
+			homing.Magic1 = true;
+			homing.damage = 15f;
+			GameObject bullet = Host.Prefab(Obj("Boss6_Bullet", 0f, 0f));
+			Box(bullet, true, 0.3f, 0.3f);
+			bullet.AddComponent<E_Shot>().damage = 20f;
+			Host.SetResource("Boss6_Weapone1", bullet);
+			GameObject point = Obj("E_Gun", -4f, 0f);
+			point.transform.rotation = Quaternion.LookRotation(Vector3.right);
+			gun = point.AddComponent<E_Weapone>();
+			gun.WS = E_Weapone_Stat.Boss6_Weapone1;
+			gun.ShotPoint = point.transform;
+			gun.Dis = 5f;
+		});
+		Assert.InRange(GameObject.Find("Magic").transform.position.y, 2.9f, 3.1f);
+		Host.Run(1f);
+		Assert.Equal(85f, pc.Life);
+		Assert.Null(GameObject.Find("Magic"));
+		Host.Run(1f);
+		gun.StartCoroutine("Shot1");
+		Host.Run(1f);
+		Assert.Equal(65f, pc.Life);
+		Assert.Null(GameObject.Find("Boss6_Bullet"));
 	}
 }
