@@ -204,7 +204,7 @@ namespace UnityEngine
 				}
 				if (miss || (hitInfo.collider != null && near >= best)) continue;
 				best = near;
-				hitInfo = new RaycastHit { collider = c, distance = near, point = ray.origin + ray.direction * near };
+				hitInfo = new RaycastHit { collider = c };
 			}
 			return hitInfo.collider != null;
 		}
