@@ -232,13 +232,7 @@ namespace UnityEngine
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			building = wasBuilding;
-			if (!building && copy.activeInHierarchy)
-			{
-				List<GameObject> tree = new List<GameObject>();
-				Tree(copy, tree);
-				foreach (GameObject g in tree)
-					foreach (Component c in g.components.ToArray()) if (c is Behaviour && g.activeInHierarchy) Wake((Behaviour)c);
-			}
+			if (copy.activeInHierarchy) ActivationChanged(copy, true);
 			return copy;
 		}
 
