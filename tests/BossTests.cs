@@ -19,16 +19,6 @@ public class BossTests : GameTest
 		return boss;
 	}
 
-	static Shot Hit(GameObject target, float damage)
-	{
-		GameObject b = Obj("Hit_Shot", target.transform.position.x, target.transform.position.y);
-		Box(b, true);
-		Shot shot = b.AddComponent<Shot>();
-		shot.Speed = 0f;
-		shot.Damage = damage;
-		return shot;
-	}
-
 	[Fact]
 	public void Job13_a_boss_wakes_near_the_player_fights_and_dies_for_EXP_coins_stage_music_and_its_item()
 	{
@@ -48,7 +38,7 @@ public class BossTests : GameTest
 		Assert.Equal(89f, boss.Hp);
 		Assert.Equal(0.89f, boss.Lifebar.sliderValue, 3);
 		Assert.True(boss.Hit.activeSelf);
-		Hit(boss.Enemy, 100f);
+		Bullet("Hit_Shot", boss.Enemy.transform.position.x, 100f).Speed = 0f;
 		Host.Step();
 		Assert.Equal(Boss_State.Dead, boss.Boss1_Enemy.ES);
 		Assert.Equal(100f, lm.Level_point);

@@ -97,18 +97,6 @@ public class CombatTests : GameTest
 		Assert.Equal(sword.WP.ShotPoint.position, sword.WP.Bullet2.transform.position);
 	}
 
-	static Shot Bullet(string name, float x, float damage, bool active = true)
-	{
-		GameObject b = Obj(name, x, 0f);
-		b.transform.rotation = Quaternion.LookRotation(Vector3.right);
-		Box(b, true, 0.3f, 0.3f);
-		Shot shot = b.AddComponent<Shot>();
-		shot.Speed = 10f;
-		shot.Damage = damage;
-		b.SetActive(active);
-		return shot;
-	}
-
 	[Fact]
 	public void Job11_fired_shots_fly_and_hurt_enemies_and_effects_end_after_their_time()
 	{

@@ -13,6 +13,19 @@ public static class Rigs
 		return script;
 	}
 
+	// A player shot flying right.
+	public static Shot Bullet(string name, float x, float damage, bool active = true)
+	{
+		GameObject b = Obj(name, x, 0f);
+		b.transform.rotation = Quaternion.LookRotation(Vector3.right);
+		Box(b, true, 0.3f, 0.3f);
+		Shot shot = b.AddComponent<Shot>();
+		shot.Speed = 10f;
+		shot.Damage = damage;
+		b.SetActive(active);
+		return shot;
+	}
+
 	public static Life Heart(float x, float y)
 	{
 		GameObject heart = Obj("Heart", x, y);
