@@ -14,7 +14,7 @@ public class Level_Manager : MonoBehaviour {
 
 	public TextMesh LV_Text;
 
-	void Start () {
+	void Awake () {
 
 		Coin_point = PlayerPrefs.GetFloat("Coin", Coin_point);
 

@@ -58,12 +58,24 @@ public class WorldTests : GameTest
 		Assert.False(coin.Coin_Img.activeSelf);
 	}
 
+	// The panel stands before Level_Manager: its OnEnable still sees LV 1, its Start the saved level.
+	static Skill_Tree PanelFirst()
+	{
+		Skill_Tree tree = null;
+		Scene(() =>
+		{
+			tree = Skills(null);
+			tree.LM = Scenes.Levels();
+		});
+		Host.Step();
+		return tree;
+	}
+
 	[Fact]
 	public void Skill_Tree_needs_LV_23_at_start_but_22_when_reopened()
 	{
 		PlayerPrefs.SetFloat("Level", 2150f);
-		Skill_Tree tree = null;
-		Stage(() => tree = Skills(lm));
+		Skill_Tree tree = PanelFirst();
 		Assert.True(tree.Skill_3.activeSelf);
 		Assert.False(tree.Skill_5.activeSelf);
 		tree.gameObject.SetActive(false);
@@ -71,7 +83,7 @@ public class WorldTests : GameTest
 		Assert.True(tree.Skill_5.activeSelf);
 
 		PlayerPrefs.SetFloat("Level", 2250f);
-		Stage(() => tree = Skills(lm));
+		tree = PanelFirst();
 		Assert.True(tree.Skill_5.activeSelf);
 	}
 
