@@ -44,7 +44,7 @@ public class Boss_Dmg_ctrl : MonoBehaviour {
 						}
 		
 		public void Hurt(float damege){
-		if(Hp >= 0){
+		if(Hp > 0){
 						Hp -= damege;
 
 						StartCoroutine("Hit1");

@@ -67,7 +67,7 @@ public class Box_Tuto : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider Get) {
 
-		if(Get.gameObject.tag == "Sword")
+		if(Get.gameObject.tag == "Sword" && Rock.activeSelf)
 		{
 			audio.clip = Hit_SD;
 

@@ -87,18 +87,18 @@ public class Damage_Ctrl : MonoBehaviour {
 
 	public void Hurt (float damege) {
 		
-		if(Hp >= 0) 
+		if(Hp > 0) 
 		{
 			Hp -= damege;
-		}
 
-		Lifebar.sliderValue = Hp / Max_Hp;
+			Lifebar.sliderValue = Hp / Max_Hp;
 
-		StartCoroutine("Hit1");
+			StartCoroutine("Hit1");
 
-		if(Hp <= 0)	{
+			if(Hp <= 0)	{
 
-			StartCoroutine(Die());
+				StartCoroutine(Die());
+			}
 		}
 	}
 

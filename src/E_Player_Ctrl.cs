@@ -201,6 +201,7 @@ public class E_Player_Ctrl : MonoBehaviour {
 		{	
 		 
 		     yield return new WaitForSeconds(M_Distance);
+		}
 		
 		 	 ES = Enemy_State.Right;
 		     
@@ -215,7 +216,6 @@ public class E_Player_Ctrl : MonoBehaviour {
 		     }
 		     
 		     StartCoroutine("Move1");
-		}
 	}
 
 	 public IEnumerator Move2 () {
@@ -232,6 +232,7 @@ public class E_Player_Ctrl : MonoBehaviour {
 			else
 			{
 		     yield return new WaitForSeconds(M2_Distance);
+			}
 		
 		 	 Up = false;
 		
@@ -248,7 +249,6 @@ public class E_Player_Ctrl : MonoBehaviour {
 		     }
 		     
 		     StartCoroutine("Move2");
-		}
 	 }
 	
 	 public IEnumerator Att () {

@@ -375,8 +375,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text  = string.Format ("我が訓練所は　\nお前のような　\nコソ泥は　\n受け取らん。");
 
 		yield return new WaitForSeconds (3);
-		Hit = false;
 		StartCoroutine ("NPC1_Speck");
+		Hit = false;
 
 	}
 
@@ -396,8 +396,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text  = string.Format ("お兄ちゃん　\n遅かったじゃない、　\n今がチャンスよ。　\n保管所で　\n盗る物盗って　\n逃げましょう。");
 
 		yield return new WaitForSeconds (3);
-		Hit = false;
 		StartCoroutine ("NPC2_Speck");
+		Hit = false;
 	}
 
 	public IEnumerator NPC3_Speck () 
@@ -417,8 +417,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\nまだコソ泥を　\nやっている。?");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC3_Speck");
+		Hit = false;
 		
 	}
 
@@ -439,8 +439,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\nある女の子が　\nお前を　\n探していたぞ。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC4_Speck");
+		Hit = false;
 
 	}
 
@@ -460,8 +460,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n    をしばらく　\n押していると　\n突進アタックが　\nできます。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC5_Speck");
+		Hit = false;
 
 	}
 
@@ -481,8 +481,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n       アタック\n\n\n       ジャンプ\n");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC6_Speck");
+		Hit = false;
 
 	}
 
@@ -502,8 +502,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n\n現世の業によって　\n未来が決まる。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC7_Speck");
+		Hit = false;
 
 	}
 
@@ -524,8 +524,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("お前たちのような　\nコソ泥たちを　\nとっ捕まえずに　\n何を　\nしているんだか。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC8_Speck");
+		Hit = false;
 
 	}
 
@@ -545,8 +545,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n絶対に　\n退くわけには　\nいかない。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC9_Speck");
+		Hit = false;
 
 	}
 
@@ -566,8 +566,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\nうちの町には　\n盗む物なんて　\nないから帰って。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC10_Speck");
+		Hit = false;
 
 	}
 
@@ -588,8 +588,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n何でうちの　\n町に来たの？　\n気持ち悪い。");
 
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC11_Speck");
+		Hit = false;
 
 	}
 
@@ -839,8 +839,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\nそれぞれの　\n業によって　\n生と死の　\n歯車が廻る。");
 		
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC37_Speck");
+		Hit = false;
 
 		
 	}
@@ -861,8 +861,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\n\nおねがい、　\n殴らないで！");
 		
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC38_Speck");
+		Hit = false;
 
 		
 	}
@@ -883,8 +883,8 @@ public class Publick_NPC : MonoBehaviour {
 		J_speck_in.text = string.Format ("\nお前が　\nしでかしたことだ　\n自分でせきにんを　\n取らないとな。　\nそうだろ?");
 		
 		yield return new WaitForSeconds (3f);
-		Hit = false;
 		StartCoroutine ("NPC39_Speck");
+		Hit = false;
 		
 	}
 

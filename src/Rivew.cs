@@ -33,7 +33,7 @@ public class Rivew : MonoBehaviour
 		PlayerPrefs.SetFloat("review", this.B);
 		PlayerPrefs.SetFloat("Coin", this.LM.Coin_point);
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.NorriLix.LOM");
-		base.StartCoroutine("Screen_Siz");
+		this.LM.StartCoroutine(this.Screen_Siz());
 		base.gameObject.SetActive(false);
 	}
 

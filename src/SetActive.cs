@@ -1,5 +1,6 @@
 /*
- * Hides any collider that enters this trigger and shows it again when it leaves.
+ * Hides any collider that enters this trigger and shows it again when it leaves. It turns off the
+ * renderers and leaves the object active, so that it can still leave the trigger.
  */
 using UnityEngine;
 
@@ -11,7 +12,10 @@ public class SetActive : MonoBehaviour
 
 	private void OnTriggerEnter(Collider Get)
 	{
-		Get.gameObject.SetActive(false);
+		foreach (Renderer r in Get.GetComponentsInChildren<Renderer>())
+		{
+			r.enabled = false;
+		}
 	}
 
 	private void CollisionEnter(Collision Get)
@@ -21,7 +25,10 @@ public class SetActive : MonoBehaviour
 
 	private void OnTriggerExit(Collider Get)
 	{
-		Get.gameObject.SetActive(true);
+		foreach (Renderer r in Get.GetComponentsInChildren<Renderer>())
+		{
+			r.enabled = true;
+		}
 	}
 
 	private void CollisionExit(Collision Get)

@@ -15,6 +15,7 @@ public class box_move_ : MonoBehaviour {
 	void OnTriggerEnter(Collider Get){
 		if(Get.gameObject.tag=="Player"){
 			near=true;
+			StopCoroutine("Move");
 			StartCoroutine("Move");
 			audio.Play();//사운드 재생
 		}

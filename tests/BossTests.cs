@@ -52,6 +52,24 @@ public class BossTests : GameTest
 	}
 
 	[Fact]
+	public void A_boss_or_an_enemy_hit_again_while_it_dies_grants_its_EXP_once()
+	{
+		Damage_Ctrl enemy = null;
+		Boss_Dmg_ctrl boss = Arena(() => enemy = Enemy(-5f, 0f, pc.gameObject, lm));
+		boss.Enemy.SetActive(true);
+		Bullet("Kill", boss.Enemy.transform.position.x, 100f).Speed = 0f;
+		Host.Step();
+		Assert.Equal(0f, boss.Hp);
+		Bullet("Again", boss.Enemy.transform.position.x, 10f).Speed = 0f;
+		Host.Step();
+		Assert.Equal(100f, lm.Level_point);
+		Bullet("Kill2", enemy.transform.position.x, 100f).Speed = 0f;
+		Bullet("Again2", enemy.transform.position.x, 10f).Speed = 0f;
+		Host.Step();
+		Assert.Equal(130f, lm.Level_point);
+	}
+
+	[Fact]
 	public void Boss_aaaaa_calls_the_arena_only_while_its_companion_is_not_won_and_closes_it_22_below()
 	{
 		Boss_Dmg_ctrl boss = Arena();

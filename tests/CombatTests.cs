@@ -230,6 +230,24 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
+	public void An_enemy_with_random_moves_turns_back_and_forth_on_both_axes()
+	{
+		Damage_Ctrl enemy = null;
+		Stage(() =>
+		{
+			enemy = Enemy(-5f, 0f, GameObject.Find("Player"), lm);
+			enemy.EP.RanDom_Move = enemy.EP.LR_Move = enemy.EP.UD_Move = true;
+			enemy.EP.RanDom_R = 1f;
+		});
+		Host.Run(1.5f);
+		Assert.Equal(Enemy_State.Right, enemy.EP.ES);
+		Assert.True(enemy.EP.Down && !enemy.EP.Up);
+		Host.Run(1f);
+		Assert.Equal(Enemy_State.Left, enemy.EP.ES);
+		Assert.True(enemy.EP.Up && !enemy.EP.Down);
+	}
+
+	[Fact]
 	public void Damage_Ctrl_drops_a_heart_only_at_a_roll_of_96_or_more()
 	{
 		Damage_Ctrl low = null, high = null;

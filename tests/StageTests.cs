@@ -141,24 +141,33 @@ public class StageTests : GameTest
 		Assert.Equal("Boss", music.audio.clip.name);
 	}
 
+	static Publick_NPC Npc()
+	{
+		Publick_NPC npc = Obj("NPC", 5f, 0f, null, "NPC").AddComponent<Publick_NPC>();
+		Box(npc.gameObject, true);
+		npc.Player = GameObject.Find("Player");
+		npc.NPC = npc.gameObject;
+		npc.Ani = npc.gameObject.AddComponent<Animator>();
+		npc.Speck = Obj("Speck", 5f, 2f);
+		npc.speck_in = Obj("speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+		npc.E_speck_in = Obj("E_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+		npc.J_speck_in = Obj("J_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+		return npc;
+	}
+
 	[Fact]
 	public void Job25_an_NPC_speaks_in_the_saved_language_near_the_player_and_answers_a_hit()
 	{
 		PlayerPrefs.SetInt("Lang_Number", 1);
-		Publick_NPC npc = null;
+		Publick_NPC npc = null, other = null;
 		Armed(() =>
 		{
-			npc = Obj("NPC", 5f, 0f, null, "NPC").AddComponent<Publick_NPC>();
-			Box(npc.gameObject, true);
+			npc = Npc();
 			npc.NPC31 = true;
-			npc.Player = GameObject.Find("Player");
-			npc.NPC = npc.gameObject;
-			npc.Ani = npc.gameObject.AddComponent<Animator>();
-			npc.Speck = Obj("Speck", 5f, 2f);
-			npc.speck_in = Obj("speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
-			npc.E_speck_in = Obj("E_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
-			npc.J_speck_in = Obj("J_speck_in", 5f, 2f, npc.Speck).AddComponent<TextMesh>();
+			other = Npc();
+			other.NPC1 = true;
 		});
+		string otherLine = other.speck_in.text;
 		Assert.True(npc.E_speck_in.gameObject.activeSelf);
 		Assert.False(npc.speck_in.gameObject.activeSelf || npc.J_speck_in.gameObject.activeSelf);
 		Assert.False(npc.Speck.activeSelf);
@@ -171,8 +180,12 @@ public class StageTests : GameTest
 		Host.Step();
 		Assert.True(npc.Ani.GetBool("Npc_Hit"));
 		Assert.NotEqual(line, npc.speck_in.text);
+		Assert.Equal(otherLine, other.speck_in.text);
 		Host.Run(3.1f);
 		Assert.Equal(line, npc.speck_in.text);
+		Assert.NotEqual(otherLine, other.speck_in.text);
+		Host.Run(3f);
+		Assert.Equal(otherLine, other.speck_in.text);
 	}
 
 	[Fact]
@@ -192,6 +205,9 @@ public class StageTests : GameTest
 		Assert.Equal(70f, PlayerPrefs.GetFloat("Coin", 0f));
 		Assert.StartsWith("https://", Assert.Single(Host.OpenedUrls));
 		Assert.False(review.gameObject.activeSelf);
+		Screen.SetResolution(800, 600, false);
+		Host.Run(5.1f);
+		Assert.Equal(1280, Screen.width);
 
 		Armed(() =>
 		{

@@ -161,6 +161,7 @@ public class TrapTests : GameTest
 			Zone<SetActive>("SetActive", -6f).transform.position = new Vector3(-6f, 5f, 0f);
 			hideMe = Obj("Crate", -6f, 8f);
 			Box(hideMe, true);
+			hideMe.AddComponent<SpriteRenderer>();
 		});
 		Host.Run(1.1f);
 		Assert.Equal("4%", clock.L_Time.text);
@@ -189,6 +190,10 @@ public class TrapTests : GameTest
 		Assert.True(mid.load.transform.position.y > 83f);
 		hideMe.transform.position = new Vector3(-6f, 5f, 0f);
 		Host.Step();
-		Assert.False(hideMe.activeSelf);
+		Assert.True(hideMe.activeSelf);
+		Assert.False(hideMe.GetComponent<SpriteRenderer>().enabled);
+		hideMe.transform.position = new Vector3(-6f, 8f, 0f);
+		Host.Step();
+		Assert.True(hideMe.GetComponent<SpriteRenderer>().enabled);
 	}
 }

@@ -136,6 +136,15 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public bool CompareTag(string t) { return go.tag == t; }
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
+
+		// On the object and its active children.
+		public T[] GetComponentsInChildren<T>()
+		{
+			List<T> found = new List<T>();
+			foreach (GameObject g in Engine.All(go)) if (g.activeInHierarchy) found.AddRange(g.GetComponents<T>());
+			return found.ToArray();
+		}
+
 		public Rigidbody rigidbody { get { return go.rigidbody; } }
 		public AudioSource audio { get { return go.audio; } }
 		public Camera camera { get { return go.camera; } }
