@@ -20,7 +20,7 @@ public class BossTests : GameTest
 	}
 
 	[Fact]
-	public void Job13_a_boss_wakes_near_the_player_fights_and_dies_for_EXP_coins_stage_music_and_its_item()
+	public void A_boss_wakes_near_the_player_fights_and_dies_for_EXP_coins_stage_music_and_its_item()
 	{
 		Sword sword = null;
 		Boss_Dmg_ctrl boss = Arena(() => sword = Sword(pc, lm, cam));

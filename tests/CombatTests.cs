@@ -7,7 +7,7 @@ public class CombatTests : GameTest
 {
 
 	[Fact]
-	public void Job9_an_enemy_shot_in_the_stage_takes_its_damage_once()
+	public void An_enemy_shot_in_the_stage_takes_its_damage_once()
 	{
 		Load("Basic");
 		Host.Run(6.5f);
@@ -16,7 +16,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job9_contact_hurts_once_per_guard_and_death_reloads_lo()
+	public void Contact_hurts_once_per_guard_and_death_reloads_lo()
 	{
 		Damage_Ctrl enemy = null;
 		Stage(() => enemy = Enemy(0f, 0f, GameObject.Find("Player"), lm));
@@ -34,7 +34,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job9_a_heart_heals_up_to_the_maximum_then_hides()
+	public void A_heart_heals_up_to_the_maximum_then_hides()
 	{
 		Life heart = null;
 		Stage(() => heart = Heart(0f, 3f));
@@ -48,7 +48,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_the_sword_hurts_an_enemy_with_the_LV_bonus_knocks_it_back_and_shakes_the_camera()
+	public void The_sword_hurts_an_enemy_with_the_LV_bonus_knocks_it_back_and_shakes_the_camera()
 	{
 		Damage_Ctrl enemy = null;
 		Sword sword = null;
@@ -78,7 +78,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job10_facing_left_knocks_left_and_an_NPC_hit_flies_the_stone()
+	public void Facing_left_knocks_left_and_an_NPC_hit_flies_the_stone()
 	{
 		Damage_Ctrl enemy = null;
 		Sword sword = null;
@@ -98,7 +98,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job11_fired_shots_fly_and_hurt_enemies_and_effects_end_after_their_time()
+	public void Fired_shots_fly_and_hurt_enemies_and_effects_end_after_their_time()
 	{
 		Damage_Ctrl enemy = null;
 		Weapone wp = null;
@@ -189,7 +189,7 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Job12_an_enemy_patrols_shoots_dies_for_EXP_and_a_coin_respawns_and_sleeps_far_away()
+	public void An_enemy_patrols_shoots_dies_for_EXP_and_a_coin_respawns_and_sleeps_far_away()
 	{
 		Damage_Ctrl enemy = null;
 		Shot kill = null;

@@ -13,7 +13,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job1_start_button_shows_its_effect_then_loads_Basic()
+	public void Start_button_shows_its_effect_then_loads_Basic()
 	{
 		UI_Player menu = Menu();
 		GameObject fx = GameObject.Find("Start_Bu").GetComponent<Intro>().Start_Bu_FX;
@@ -26,7 +26,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job1_a_release_after_the_pointer_left_does_nothing()
+	public void A_release_after_the_pointer_left_does_nothing()
 	{
 		Menu();
 		GameObject button = GameObject.Find("Start_Bu");
@@ -42,7 +42,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job2_language_choice_is_saved_and_shown_next_time()
+	public void Language_choice_is_saved_and_shown_next_time()
 	{
 		UI_Player menu = Menu(0f, false);
 		Host.Click(GameObject.Find("JAP"));
@@ -62,7 +62,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job3_escape_pauses_and_the_resume_button_plays_on()
+	public void Escape_pauses_and_the_resume_button_plays_on()
 	{
 		UI_Player menu = Menu();
 		Host.Key(KeyCode.Escape);
@@ -75,7 +75,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job3_escape_does_nothing_while_the_language_picker_is_up()
+	public void Escape_does_nothing_while_the_language_picker_is_up()
 	{
 		UI_Player menu = Menu(0f, false);
 		Host.Key(KeyCode.Escape);
@@ -85,7 +85,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job4_reset_yes_empties_the_saves_and_shows_the_language_picker()
+	public void Reset_yes_empties_the_saves_and_shows_the_language_picker()
 	{
 		UI_Player menu = Menu();
 		PlayerPrefs.SetFloat("Coin", 50f);
@@ -99,7 +99,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job4_reset_no_only_hides_the_dialog_and_keeps_the_saves()
+	public void Reset_no_only_hides_the_dialog_and_keeps_the_saves()
 	{
 		UI_Player menu = Menu();
 		Host.Click(GameObject.Find("Pouse_Intro1"));
@@ -110,7 +110,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job5_start_shows_loading_and_loads_lo()
+	public void Start_shows_loading_and_loads_lo()
 	{
 		UI_Player menu = Menu();
 		Host.Click(GameObject.Find("Start_Bu1"));
@@ -121,7 +121,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job5_bonus_start_loads_lo2_and_exit_quits()
+	public void Bonus_start_loads_lo2_and_exit_quits()
 	{
 		Host.Register("lo2", () => { });
 		Menu(99f);
@@ -137,14 +137,14 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void Job5_the_bonus_button_shows_only_from_Km_99()
+	public void The_bonus_button_shows_only_from_Km_99()
 	{
 		Assert.False(Menu(98.9f).Ahlapa_Butten.activeSelf);
 		Assert.True(Menu(99f).Ahlapa_Butten.activeSelf);
 	}
 
 	[Fact]
-	public void Job6_loading_bar_and_percent_rise_then_the_scene_loads()
+	public void Loading_bar_and_percent_rise_then_the_scene_loads()
 	{
 		Host.Register("lo", Scenes.Loading);
 		Load("lo");

@@ -5,7 +5,7 @@ using static Scenes;
 public class PlayerTests : GameTest
 {
 	[Fact]
-	public void Job8_touch_controls_run_the_player_and_jumps_stop_at_two_until_landing()
+	public void Touch_controls_run_the_player_and_jumps_stop_at_two_until_landing()
 	{
 		Load("Basic");
 		Host.Run(0.5f);

@@ -25,7 +25,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job22_a_sword_hit_opens_a_box_and_a_shaking_box_sounds_while_the_player_is_near()
+	public void A_sword_hit_opens_a_box_and_a_shaking_box_sounds_while_the_player_is_near()
 	{
 		Box chest = null;
 		Box2 saved = null;
@@ -65,7 +65,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job23_the_ending_box_draws_the_player_into_the_hole_and_the_stage_revives()
+	public void The_ending_box_draws_the_player_into_the_hole_and_the_stage_revives()
 	{
 		Box_Ending ending = null;
 		A_Ending_ speech = null;
@@ -109,7 +109,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job23_the_scroll_shows_only_after_the_fifth_click()
+	public void The_scroll_shows_only_after_the_fifth_click()
 	{
 		Ending_att eye = null;
 		Armed(() =>
@@ -156,7 +156,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job25_an_NPC_speaks_in_the_saved_language_near_the_player_and_answers_a_hit()
+	public void An_NPC_speaks_in_the_saved_language_near_the_player_and_answers_a_hit()
 	{
 		PlayerPrefs.SetInt("Lang_Number", 1);
 		Publick_NPC npc = null, other = null;
@@ -189,7 +189,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job25_the_review_prompt_counts_the_click_saves_the_coins_opens_the_store_and_stays_hidden()
+	public void The_review_prompt_counts_the_click_saves_the_coins_opens_the_store_and_stays_hidden()
 	{
 		Rivew review = null;
 		Armed(() =>
@@ -218,7 +218,7 @@ public class StageTests : GameTest
 	}
 
 	[Fact]
-	public void Job26_display_set_up_shows_fps_sets_resolution_and_frame_rate_places_the_player_and_the_viewport()
+	public void Display_set_up_shows_fps_sets_resolution_and_frame_rate_places_the_player_and_the_viewport()
 	{
 		UIViewport view = null;
 		Screen.SetResolution(800, 600, false);

@@ -37,7 +37,7 @@ public class TentTests : GameTest
 	}
 
 	[Fact]
-	public void Job20_a_tent_saves_the_game_heals_inside_and_walking_out_returns_to_the_saved_point()
+	public void A_tent_saves_the_game_heals_inside_and_walking_out_returns_to_the_saved_point()
 	{
 		Camp();
 		lm.Coin_point = 40f;

@@ -18,7 +18,7 @@ public class TrapTests : GameTest
 	}
 
 	[Fact]
-	public void Job24_the_player_walks_over_a_countdown_a_falling_block_and_a_lift()
+	public void The_player_walks_over_a_countdown_a_falling_block_and_a_lift()
 	{
 		A_Time trap = null;
 		Att_BG fall = null;

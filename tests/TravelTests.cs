@@ -5,7 +5,7 @@ using static Scenes;
 public class TravelTests : GameTest
 {
 	[Fact]
-	public void Job7_the_scene_button_saves_the_target_and_the_next_scene_spawns_the_player_there()
+	public void The_scene_button_saves_the_target_and_the_next_scene_spawns_the_player_there()
 	{
 		Scene_Move_Butten button = null;
 		Scene(() =>

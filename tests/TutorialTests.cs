@@ -38,7 +38,7 @@ public class TutorialTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_the_tutorial_box_opens_on_a_sword_hit_and_the_boss_rises_in_slow_motion()
+	public void The_tutorial_box_opens_on_a_sword_hit_and_the_boss_rises_in_slow_motion()
 	{
 		Tutorial();
 		Assert.True(box.Rock.activeSelf && box.Live.activeSelf);
@@ -63,7 +63,7 @@ public class TutorialTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_a_sword_hit_flashes_the_tutorial_boss_and_saved_progress_skips_the_box()
+	public void A_sword_hit_flashes_the_tutorial_boss_and_saved_progress_skips_the_box()
 	{
 		Tutorial();
 		SpriteRenderer sprite = body.GetComponent<SpriteRenderer>();

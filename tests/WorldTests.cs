@@ -20,7 +20,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job15_a_coin_met_by_the_player_is_counted_saved_and_shown_and_EXP_sets_the_level_and_skills()
+	public void A_coin_met_by_the_player_is_counted_saved_and_shown_and_EXP_sets_the_level_and_skills()
 	{
 		PlayerPrefs.SetFloat("Coin", 5f);
 		PlayerPrefs.SetFloat("Level", 350f);
@@ -110,7 +110,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job16_a_picked_up_companion_is_won_active_listed_and_fires_its_missiles_by_level()
+	public void A_picked_up_companion_is_won_active_listed_and_fires_its_missiles_by_level()
 	{
 		PlayerPrefs.SetInt("Sum0_LV", 2);
 		Sum_TentIn_List list = null;
@@ -215,7 +215,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job17_a_key_is_picked_up_and_opens_a_key_door_that_stays_open()
+	public void A_key_is_picked_up_and_opens_a_key_door_that_stays_open()
 	{
 		Keys();
 		pc.transform.position = new Vector3(3f, 0f, 0f);
@@ -270,7 +270,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job18_the_story_arrow_goes_to_the_saved_step_and_objects_follow_the_step()
+	public void The_story_arrow_goes_to_the_saved_step_and_objects_follow_the_step()
 	{
 		PlayerPrefs.SetInt("Story_Number", 7);
 		PlayerPrefs.SetString("Scene", "Stage2");
@@ -322,7 +322,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job19_map_pieces_raise_the_exploration_rate_and_markers_set_it()
+	public void Map_pieces_raise_the_exploration_rate_and_markers_set_it()
 	{
 		PlayerPrefs.SetFloat("Km", 10f);
 		km k = null;
@@ -376,7 +376,7 @@ public class WorldTests : GameTest
 	}
 
 	[Fact]
-	public void Job21_the_saved_armor_picks_the_animator_layer_and_its_price()
+	public void The_saved_armor_picks_the_animator_layer_and_its_price()
 	{
 		PlayerPrefs.SetInt("Armor", 1);
 		Armor_Manager am = null;
