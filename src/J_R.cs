@@ -10,16 +10,16 @@ public class J_R : MonoBehaviour {
 	}
 
 	void OnMouseEnter () {
-		Player_Ctrl A = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
-		A.PS = Player_State.Right;
-		A.Jump_Ctrl ();
+		Player_Ctrl player = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
+		player.PS = Player_State.Right;
+		player.Jump_Ctrl ();
 		Stick.transform.position = Stick_Point_L.transform.position;
 	}
 
 	void OnMouseDown () {
-		Player_Ctrl A = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
-		A.PS = Player_State.Right;
-		A.Jump_Ctrl ();
+		Player_Ctrl player = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
+		player.PS = Player_State.Right;
+		player.Jump_Ctrl ();
 		Stick.transform.position = Stick_Point_L.transform.position;
 	}
 

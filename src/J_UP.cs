@@ -7,13 +7,13 @@ public class J_UP : MonoBehaviour {
 	}
 
 	void OnMouseEnter() {
-		Player_Ctrl A = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
-		A.Jump_Ctrl ();
+		Player_Ctrl player = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
+		player.Jump_Ctrl ();
 	}
 
 	void OnMouseDown() {
-		Player_Ctrl A = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
-		A.Jump_Ctrl ();
+		Player_Ctrl player = GameObject.Find ("Player").GetComponent<Player_Ctrl> ();
+		player.Jump_Ctrl ();
 	}
 
 

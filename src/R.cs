@@ -47,11 +47,11 @@ public class R : MonoBehaviour
 	/// </summary>
 	public IEnumerator hg()
 	{
-		Player_Ctrl WG = GameObject.Find("Player").GetComponent<Player_Ctrl>();
-		WG.Ani.SetBool("Turn", true);
+		Player_Ctrl player = GameObject.Find("Player").GetComponent<Player_Ctrl>();
+		player.Ani.SetBool("Turn", true);
 		yield return new WaitForSeconds(0.3f);
 		this.ClickCounter = 0f;
-		WG.Ani.SetBool("Turn", false);
+		player.Ani.SetBool("Turn", false);
 		yield return new WaitForSeconds(1E-09f);
 		yield break;
 	}

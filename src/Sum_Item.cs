@@ -114,9 +114,9 @@ public class Sum_Item : MonoBehaviour
 			if (this.Sum0_Item)
 			{
 				this.S_T_I_L.Sum0 = 1f;
-				Sum_Active component = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component.SS = Sum_Stat.Sum0_;
-				component.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum0_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum0_List", this.S_T_I_L.Sum0);
@@ -125,9 +125,9 @@ public class Sum_Item : MonoBehaviour
 			if (this.Sum1_Item)
 			{
 				this.S_T_I_L.Sum1 = 1f;
-				Sum_Active component2 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component2.SS = Sum_Stat.Sum1_;
-				component2.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum1_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum1_List", this.S_T_I_L.Sum1);
@@ -136,9 +136,9 @@ public class Sum_Item : MonoBehaviour
 			if (this.Sum2_Item)
 			{
 				this.S_T_I_L.Sum2 = 1f;
-				Sum_Active component3 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component3.SS = Sum_Stat.Sum2_;
-				component3.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum2_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum2_List", this.S_T_I_L.Sum2);
@@ -148,9 +148,9 @@ public class Sum_Item : MonoBehaviour
 			{
 				this.S_T_I_L.Sum3 = 1f;
 				this.S_T_I_L.EXE();
-				Sum_Active component4 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component4.SS = Sum_Stat.Sum3_;
-				component4.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum3_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum3_List", this.S_T_I_L.Sum3);
@@ -160,9 +160,9 @@ public class Sum_Item : MonoBehaviour
 			{
 				this.S_T_I_L.Sum4 = 1f;
 				this.S_T_I_L.EXE();
-				Sum_Active component5 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component5.SS = Sum_Stat.Sum4_;
-				component5.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum4_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum4_List", this.S_T_I_L.Sum4);
@@ -172,9 +172,9 @@ public class Sum_Item : MonoBehaviour
 			{
 				this.S_T_I_L.Sum5 = 1f;
 				this.S_T_I_L.EXE();
-				Sum_Active component6 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component6.SS = Sum_Stat.Sum5_;
-				component6.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum5_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				// This saved flag is what lets Story_Manager keep step 15 instead of moving it
@@ -186,9 +186,9 @@ public class Sum_Item : MonoBehaviour
 			{
 				this.S_T_I_L.Sum6 = 1f;
 				this.S_T_I_L.EXE();
-				Sum_Active component7 = GameObject.Find("Sum").GetComponent<Sum_Active>();
-				component7.SS = Sum_Stat.Sum6_;
-				component7.SA_EXE();
+				Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+				active.SS = Sum_Stat.Sum6_;
+				active.SA_EXE();
 				this.Sum_MA.Sum_MA_EXE();
 				this.S_T_I_L.EXE();
 				PlayerPrefs.SetFloat("Sum6_List", this.S_T_I_L.Sum6);
@@ -234,8 +234,8 @@ public class Sum_Item : MonoBehaviour
 		{
 			this.UI_LV.text = string.Format("Lv{0}", this.Sum_MA.Sum6_LV);
 		}
-		Sum_Active component = GameObject.Find("Sum").GetComponent<Sum_Active>();
-		PlayerPrefs.SetFloat("Sum_Number", component.Sum_Number);
+		Sum_Active active = GameObject.Find("Sum").GetComponent<Sum_Active>();
+		PlayerPrefs.SetFloat("Sum_Number", active.Sum_Number);
 		// Destroy takes effect at the end of the frame, so the rest of OnTriggerEnter still runs
 		// when more than one item flag is set.
 		UnityEngine.Object.Destroy(base.gameObject);
