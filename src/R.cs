@@ -53,6 +53,5 @@ public class R : MonoBehaviour
 		this.ClickCounter = 0f;
 		player.Ani.SetBool("Turn", false);
 		yield return new WaitForSeconds(1E-09f);
-		yield break;
 	}
 }

@@ -44,6 +44,5 @@ public class Rivew : MonoBehaviour
 	{
 		yield return new WaitForSeconds(5f);
 		Screen.SetResolution(1280, 720, true);
-		yield break;
 	}
 }

@@ -60,6 +60,5 @@ public class Rotate : MonoBehaviour
 		this.UP_Down_Start = false;
 		yield return new WaitForSeconds(this.Dis);
 		base.StartCoroutine("UP_Down1");
-		yield break;
 	}
 }

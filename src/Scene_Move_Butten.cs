@@ -46,6 +46,5 @@ public class Scene_Move_Butten : MonoBehaviour
 		this.Loading.SetActive(true);
 		Application.LoadLevel("lo");
 		yield return new WaitForSeconds(1f);
-		yield break;
 	}
 }

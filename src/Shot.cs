@@ -116,7 +116,6 @@ public class Shot : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.95f);
 		this.Speed = 0f;
-		yield break;
 	}
 
 	/// <summary>
@@ -131,6 +130,5 @@ public class Shot : MonoBehaviour
 		base.GetComponent<BoxCollider>().enabled = false;
 		yield return new WaitForSeconds(0.3f);
 		base.StartCoroutine("poison1");
-		yield break;
 	}
 }

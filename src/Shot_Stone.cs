@@ -40,6 +40,5 @@ public class Shot_Stone : MonoBehaviour
 		base.GetComponent<BoxCollider>().enabled = false;
 		yield return new WaitForSeconds(0.3f);
 		base.StartCoroutine("poison1");
-		yield break;
 	}
 }

@@ -5,7 +5,6 @@
  * name and shows the picture for each item flag that is set. After a pickup it saves the active
  * companion number and destroys itself.
  */
-using System;
 using UnityEngine;
 
 public class Sum_Item : MonoBehaviour
@@ -238,6 +237,6 @@ public class Sum_Item : MonoBehaviour
 		PlayerPrefs.SetFloat("Sum_Number", active.Sum_Number);
 		// Destroy takes effect at the end of the frame, so the rest of OnTriggerEnter still runs
 		// when more than one item flag is set.
-		UnityEngine.Object.Destroy(base.gameObject);
+		Object.Destroy(base.gameObject);
 	}
 }
